@@ -63,10 +63,10 @@ public class RandomNR0
 	/// <param name="seed"></param>
 	public void SetSeed(int seed)
 		{
-		// A state of 0 would make every later step return 0, so the masked seed is used only when
-		// it is nonzero.
+		// A state of 0 or a multiple of IM (which the first step maps to 0) would make every later
+		// step return 0, so the masked seed is used only when it is not a multiple of IM.
 		m_i32 = seed ^ RANDOM_SEED_MASK;
-		if (m_i32 == 0)
+		if (m_i32 % IM == 0)
 			m_i32 = seed;
 		}
 

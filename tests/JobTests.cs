@@ -30,10 +30,13 @@ namespace Sharp3D.Math.Tests
 			for (int i = 0; i < 5; i++)
 				Assert.That(reseeded.UniformInt(), Is.EqualTo(fresh.UniformInt()));
 
-			// A seed equal to the mask would leave a state of 0, where the sequence sticks.
-			RandomNR0 masked = new RandomNR0(RandomNR0.RANDOM_SEED_MASK);
-			Assert.That(masked.UniformInt(), Is.Not.EqualTo(0));
-			Assert.That(masked.UniformInt(), Is.Not.EqualTo(0));
+			// Seeds whose masked state is 0 or +-IM would reach state 0, where the sequence sticks.
+			foreach (int seed in new[] { 0, RandomNR0.IM, -RandomNR0.IM })
+				{
+				RandomNR0 masked = new RandomNR0(seed ^ RandomNR0.RANDOM_SEED_MASK);
+				Assert.That(masked.UniformInt(), Is.Not.EqualTo(0));
+				Assert.That(masked.UniformInt(), Is.Not.EqualTo(0));
+				}
 			}
 
 		[Test]

@@ -14,4 +14,4 @@ namespace Sharp3D.Math.Core
 
 		}
 
-	}
+} // Namespace end

@@ -24,7 +24,7 @@ public class RandomNR0
     public static readonly int IR = 2836;     // IR = IM mod IA
 	public static readonly double  AM = 1.0 / IM; // AM = 1 / IM
 
-	private int m_i32;
+	private int m_state;
 
 
 	/* Constructors */
@@ -54,7 +54,7 @@ public class RandomNR0
 	/// </summary>
 	public void Step()
 		{
-		m_i32 = RandomLinearNext(m_i32, IQ, IA, IR, IM);
+		m_state = RandomLinearNext(m_state, IQ, IA, IR, IM);
 		}
 
 	/// <summary>
@@ -65,9 +65,9 @@ public class RandomNR0
 		{
 		// A state of 0 or a multiple of IM (which the first step maps to 0) would make every later
 		// step return 0, so the masked seed is used only when it is not a multiple of IM.
-		m_i32 = seed ^ RANDOM_SEED_MASK;
-		if (m_i32 % IM == 0)
-			m_i32 = seed;
+		m_state = seed ^ RANDOM_SEED_MASK;
+		if (m_state % IM == 0)
+			m_state = seed;
 		}
 
 
@@ -78,7 +78,7 @@ public class RandomNR0
 	public int UniformInt()
 		{
 		Step();
-		return m_i32;
+		return m_state;
 		}
 
 
@@ -89,8 +89,8 @@ public class RandomNR0
 	private double UniformDouble()
 		{
 		Step();
-		// m_i32 stays in [1, IM-1] after a step, so the product lies strictly between 0 and 1.
-		return AM * m_i32;
+		// m_state stays in [1, IM-1] after a step, so the product lies strictly between 0 and 1.
+		return AM * m_state;
 		}
 
 
